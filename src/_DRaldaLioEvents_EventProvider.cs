@@ -1,0 +1,50 @@
+using System;
+using System.Collections;
+using System.Runtime.InteropServices;
+using System.Runtime.InteropServices.ComTypes;
+			
+
+namespace NordeNo
+{
+
+	//
+	// Allow binding of events of type _DRaldaLioEvents_Event
+	//
+	internal sealed partial class _DRaldaLioEvents_EventProvider : NordeNo._DRaldaLioEvents_Event, IDisposable 
+	{
+
+		private void Init()
+		{
+
+			IConnectionPoint tmpConnectionPoint = null;
+			// Looks up the connection point for the event interface by its IID; the bytes are in
+			// Guid byte-array order, so the first three fields are little-endian.
+			System.Guid CPGuid = new System.Guid(new byte[] {0xf5, 0x23, 0x16, 0x11, 0x15, 0x4c, 0xd2, 0x11, 0xbf, 0x8f, 0x00, 0x10, 0x4b, 0x06, 0xdc, 0xfa});
+			m_ConnectionPointContainer.FindConnectionPoint(ref CPGuid,out tmpConnectionPoint);
+			m_ConnectionPoint = (tmpConnectionPoint as IConnectionPoint);
+
+			m_aEventSinkHelpers = new System.Collections.ArrayList();
+		}
+
+
+		private IConnectionPointContainer m_ConnectionPointContainer;
+		private ArrayList m_aEventSinkHelpers;
+		private IConnectionPoint m_ConnectionPoint;
+		#region Constructor & Destructor
+		public _DRaldaLioEvents_EventProvider(Object container)
+		{
+			m_ConnectionPointContainer = (IConnectionPointContainer)container;
+		}
+
+		/// <summary>
+		/// Finalize runs the teardown, and SuppressFinalize then stops the GC from running it a
+		/// second time.
+		/// </summary>
+		public void Dispose()
+		{
+			Finalize();
+			GC.SuppressFinalize(this);
+		}
+		#endregion
+	}
+}
