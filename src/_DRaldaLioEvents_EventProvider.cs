@@ -45,6 +45,21 @@ namespace NordeNo
 			Finalize();
 			GC.SuppressFinalize(this);
 		}
+
+		/// <summary>
+		/// Unadvises every sink and releases the connection point; Dispose calls it by this name.
+		/// </summary>
+		public void Finalize()
+		{
+			lock (this)
+			{
+				if (m_ConnectionPoint == null)
+					return;
+				foreach (_DRaldaLioEvents_SinkHelper SinkHelper in m_aEventSinkHelpers)
+					m_ConnectionPoint.Unadvise(SinkHelper.m_dwCookie);
+				Marshal.ReleaseComObject(m_ConnectionPoint);
+			}
+		}
 		#endregion
 	}
 }
