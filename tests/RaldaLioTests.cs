@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using NordeNo;
 using NordeNo.Stubs;
 using Xunit;
 
