@@ -16,9 +16,8 @@ namespace NordeNo
 		private void Init()
 		{
 
-			// Looks up the connection point for the event interface by its IID; the bytes are in
-			// Guid byte-array order, so the first three fields are little-endian.
-			System.Guid CPGuid = new System.Guid(new byte[] {0xf5, 0x23, 0x16, 0x11, 0x15, 0x4c, 0xd2, 0x11, 0xbf, 0x8f, 0x00, 0x10, 0x4b, 0x06, 0xdc, 0xfa});
+			// Looks up the connection point for the event interface by its IID.
+			System.Guid CPGuid = typeof(_DRaldaLioEvents).GUID;
 			m_ConnectionPointContainer.FindConnectionPoint(ref CPGuid,out m_ConnectionPoint);
 
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
