@@ -1,7 +1,3 @@
-using System;
-using System.Runtime.InteropServices;
-
-
 namespace NordeNo {
     using System;
     using System.Runtime.CompilerServices;
