@@ -71,102 +71,102 @@ namespace NordeNo.Stubs {
             public List<string> Parameters = new List<string>();
         }
         
-        private State s = new State();
+        private State state = new State();
         
         private bool Fail(string ErrorMsg) {
-            s.ErrorMsg = ErrorMsg;
+            state.ErrorMsg = ErrorMsg;
             return false;
         }
         
         public bool SetLanguage(short LangID) {
-            s.LangID = LangID;
+            state.LangID = LangID;
             return true;
         }
         
         public bool SetDwgUnits(short DwgUnits) {
-            s.DwgUnits = DwgUnits;
+            state.DwgUnits = DwgUnits;
             return true;
         }
         
         public bool SetResourceDir(ref string ResDir) {
             if (!Directory.Exists(ResDir))
                 return Fail("Resource folder " + ResDir + " does not exist.");
-            s.ResDir = ResDir;
+            state.ResDir = ResDir;
             return true;
         }
         
         public bool SetConnectString(ref string ConnStr) {
-            s.ConnStr = ConnStr;
+            state.ConnStr = ConnStr;
             return true;
         }
         
         public bool SetDwgType(short DwgType) {
-            s.DwgType = DwgType;
+            state.DwgType = DwgType;
             return true;
         }
         
         public bool EnableMenu(bool EnableMenu) {
-            s.EnableMenu = EnableMenu;
+            state.EnableMenu = EnableMenu;
             return true;
         }
         
         public bool EnableDebugDlg(bool EnableDebugDlg) {
-            s.EnableDebugDlg = EnableDebugDlg;
+            state.EnableDebugDlg = EnableDebugDlg;
             return true;
         }
         
         public bool PrintSetup(ref string PrinterName, ref string Port, ref string DriverName) {
-            s.PrinterName = PrinterName;
-            s.Port = Port;
-            s.DriverName = DriverName;
+            state.PrinterName = PrinterName;
+            state.Port = Port;
+            state.DriverName = DriverName;
             return true;
         }
         
         public bool ResetControl() {
-            s = new State();
+            state = new State();
             return true;
         }
         
         public bool SetQuoteInfo(ref string QuoteNo, ref string CustName, ref string CustPO, ref string EndUserName) {
-            s.QuoteNo = QuoteNo;
-            s.CustName = CustName;
-            s.CustPO = CustPO;
-            s.EndUserName = EndUserName;
+            state.QuoteNo = QuoteNo;
+            state.CustName = CustName;
+            state.CustPO = CustPO;
+            state.EndUserName = EndUserName;
             return true;
         }
         
         public bool SetItemInfo(ref string QuoteItemNo, short QuoteItemRevNo, ref string POItemNo) {
-            s.QuoteItemNo = QuoteItemNo;
-            s.QuoteItemRevNo = QuoteItemRevNo;
-            s.POItemNo = POItemNo;
+            state.QuoteItemNo = QuoteItemNo;
+            state.QuoteItemRevNo = QuoteItemRevNo;
+            state.POItemNo = POItemNo;
             return true;
         }
         
         public bool AddTag(ref string Tag) {
-            s.Tags.Add(Tag);
+            state.Tags.Add(Tag);
             return true;
         }
         
         public bool ClearTagList() {
-            s.Tags.Clear();
+            state.Tags.Clear();
             return true;
         }
         
         public bool AddParameter(ref string ParamName, ref string ParamVal) {
-            if (s.ParameterListEnded)
+            if (state.ParameterListEnded)
                 return Fail("The parameter list is ended; ClearParameterList starts the next one.");
-            s.Parameters.Add(ParamName + " = " + ParamVal);
+            state.Parameters.Add(ParamName + " = " + ParamVal);
             return true;
         }
         
         public bool ClearParameterList() {
-            s.Parameters.Clear();
-            s.ParameterListEnded = false;
+            state.Parameters.Clear();
+            state.ParameterListEnded = false;
             return true;
         }
         
         public bool EndParameterList() {
-            s.ParameterListEnded = true;
+            state.ParameterListEnded = true;
             return true;
         }
         
@@ -174,22 +174,22 @@ namespace NordeNo.Stubs {
         /// The drawing as text, or null with the error stored when the control is not ready to draw.
         /// </summary>
         private string Drawing() {
-            if (s.ResDir == null) {
+            if (state.ResDir == null) {
                 Fail("The resource folder should be set before drawing.");
                 return null;
             }
-            if (s.ConnStr == null) {
+            if (state.ConnStr == null) {
                 Fail("The connect string should be set before drawing.");
                 return null;
             }
             StringBuilder text = new StringBuilder();
-            text.AppendLine("Drawing type " + s.DwgType + ", units " + s.DwgUnits + ", language " + s.LangID);
-            text.AppendLine("App: " + s.AppInfo);
-            text.AppendLine("Quote " + s.QuoteNo + ", customer " + s.CustName + ", customer PO " + s.CustPO + ", end user " + s.EndUserName);
-            text.AppendLine("Item " + s.QuoteItemNo + " revision " + s.QuoteItemRevNo + ", PO item " + s.POItemNo);
-            foreach (string Tag in s.Tags)
+            text.AppendLine("Drawing type " + state.DwgType + ", units " + state.DwgUnits + ", language " + state.LangID);
+            text.AppendLine("App: " + state.AppInfo);
+            text.AppendLine("Quote " + state.QuoteNo + ", customer " + state.CustName + ", customer PO " + state.CustPO + ", end user " + state.EndUserName);
+            text.AppendLine("Item " + state.QuoteItemNo + " revision " + state.QuoteItemRevNo + ", PO item " + state.POItemNo);
+            foreach (string Tag in state.Tags)
                 text.AppendLine("Tag: " + Tag);
-            foreach (string Parameter in s.Parameters)
+            foreach (string Parameter in state.Parameters)
                 text.AppendLine("Parameter: " + Parameter);
             return text.ToString();
         }
@@ -199,7 +199,7 @@ namespace NordeNo.Stubs {
             if (drawing == null)
                 return false;
             Console.Write(drawing);
-            Console.WriteLine("Menu " + (s.EnableMenu ? "enabled" : "disabled") + ", debug dialog " + (s.EnableDebugDlg ? "enabled" : "disabled"));
+            Console.WriteLine("Menu " + (state.EnableMenu ? "enabled" : "disabled") + ", debug dialog " + (state.EnableDebugDlg ? "enabled" : "disabled"));
             return true;
         }
         
@@ -207,13 +207,13 @@ namespace NordeNo.Stubs {
             string drawing = Drawing();
             if (drawing == null)
                 return false;
-            Console.WriteLine("Printer " + s.PrinterName + " on " + s.Port + ", driver " + s.DriverName);
+            Console.WriteLine("Printer " + state.PrinterName + " on " + state.Port + ", driver " + state.DriverName);
             Console.Write(drawing);
             return true;
         }
         
         public bool GetLastErrorMessage(ref string ErrorMsg) {
-            ErrorMsg = s.ErrorMsg;
+            ErrorMsg = state.ErrorMsg;
             return true;
         }
         
@@ -233,12 +233,12 @@ namespace NordeNo.Stubs {
         }
         
         public bool SetAppInfo(ref string AppInfo) {
-            s.AppInfo = AppInfo;
+            state.AppInfo = AppInfo;
             return true;
         }
         
         public void AboutBox() {
-            Console.WriteLine("Drawing control stand-in (NordeNo.Stubs), app: " + s.AppInfo);
+            Console.WriteLine("Drawing control stand-in (NordeNo.Stubs), app: " + state.AppInfo);
         }
     }
 }
